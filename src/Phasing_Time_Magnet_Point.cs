@@ -1,0 +1,43 @@
+using System;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+public delegate void TimeMagnetPointEventHandler(object sender, TimeMagnetPointEventArgs e);
+
+//event args
+public class TimeMagnetPointEventArgs : EventArgs
+{
+    public int relatedPhase;
+}
+
+/// <summary>
+/// Clicking a snap point reports the phase index given to it when it was created.
+/// </summary>
+public class PhasingTimeMagnetPoint : MonoBehaviour, IPointerClickHandler
+{
+
+    public static TimeMagnetPointEventHandler OnTimeMagnetPointClicked;
+
+    int relatedPhase;
+
+    public int RelatedPhase
+    {
+        get
+        {
+            return relatedPhase;
+        }
+
+        set
+        {
+            relatedPhase = value;
+        }
+    }
+
+    public void OnPointerClick(PointerEventData eventData)
+    {
+        if (OnTimeMagnetPointClicked != null)
+        {
+            OnTimeMagnetPointClicked(this, new TimeMagnetPointEventArgs { relatedPhase = relatedPhase});
+        }
+    }
+}

@@ -1,0 +1,274 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Tween animation. This component should be attached to a Tween Animation Object
+/// </summary>
+public class TweenAnimation : MonoBehaviour
+{
+    [SerializeField]
+    string name;
+    [SerializeField]
+    bool playAutomatically;
+    [SerializeField]
+    bool loop;
+    public string Name { get { return name; } }
+
+
+    /// <summary>
+    /// List of animations to play
+    /// </summary>
+    [SerializeField]
+    List<TweenAnimInstance> animationList = new List<TweenAnimInstance>();
+
+    GameObject thisUIObj;
+    float posX;
+    float posY;
+    Color color;
+
+    /// <summary>
+    /// Start and Animate both read the anchored position, so relative moves are measured from where
+    /// the element sits when each run begins.
+    /// </summary>
+    private void Start()
+    {
+        //get self reference
+        thisUIObj = gameObject;
+        //store initial values
+        posX = thisUIObj.GetComponent<RectTransform>().anchoredPosition.x;
+        posY = thisUIObj.GetComponent<RectTransform>().anchoredPosition.y;
+
+        // play automatically
+        if (playAutomatically)
+        {
+            Animate(loop);
+        }
+        // Opaque white, used only as scratch for the alpha written in the fade callback.
+        color = new Color(1, 1, 1, 1);
+
+        // Faded elements start hidden only when a CanvasGroup exists and the list has at least one
+        // fade entry.
+        if (GetComponent<CanvasGroup>())
+        {
+            foreach (TweenAnimInstance animInstance in animationList)
+            {
+                if (animInstance.AnimationTarget == AnimationTarget.SpriteAlphaFromTo)
+                {
+                    GetComponent<CanvasGroup>().alpha = 0;
+                    // One fade entry is enough to hide the element, so the search stops.
+                    break;
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Animate the animation list of this object.
+    /// </summary>
+    /// <param name="isLoop">Whether the animations loop.</param>
+    public void Animate(bool isLoop)
+    {
+
+        //store initial values
+        posX = thisUIObj.GetComponent<RectTransform>().anchoredPosition.x;
+        posY = thisUIObj.GetComponent<RectTransform>().anchoredPosition.y;
+
+        LeanTween.isTweening(gameObject);
+
+        //apply animation changes
+        LeanTweenType lType = LeanTweenType.linear;
+        // pingPong keeps going back and forth, and once plays a single pass. The linear default
+        // above is always replaced.
+        if (isLoop)
+        {
+            lType = LeanTweenType.pingPong;
+        }
+        else
+        {
+            lType = LeanTweenType.once;
+        }
+        float f = 0;
+        float t = 0;
+        foreach (TweenAnimInstance animInstance in animationList)
+        {
+            // WaitTime is compared with seconds since the app started, unaffected by time scale.
+            // An entry whose WaitTime has not passed is skipped for this call, not queued.
+            if (Time.realtimeSinceStartup > animInstance.WaitTime)
+            {
+                switch (animInstance.AnimationTarget)
+                {
+                    // Starts offset from the stored position and ends on it: posX 100 with
+                    // StartingValue -50 slides from 50 to 100.
+                    case AnimationTarget.FromPositionX:
+                        f = posX + animInstance.StartingValue;
+                        t = posX;
+                        break;
+                    // EndValue is an absolute anchored x here, and StartingValue is ignored.
+                    case AnimationTarget.PositionXTo:
+                        f = posX;
+                        t = animInstance.EndValue;
+                        break;
+                    case AnimationTarget.PositionXToAbs:
+                        f = animInstance.StartingValue;
+                        t = animInstance.EndValue;
+                        break;
+                    // Moves by EndValue from the stored position: posX 100 with EndValue 30 goes
+                    // from 100 to 130.
+                    case AnimationTarget.ToPositionXRel:
+                        f = posX;
+                        t = posX + animInstance.EndValue;
+                        break;
+                    case AnimationTarget.FromPositionY:
+                        f = posY + animInstance.StartingValue;
+                        t = posY;
+                        break;
+                    case AnimationTarget.PositionYTo:
+                        f = posY;
+                        t = animInstance.EndValue;
+                        break;
+                    case AnimationTarget.PositionYToAbs:
+                        f = animInstance.StartingValue;
+                        t = animInstance.EndValue;
+                        break;
+                    case AnimationTarget.ToPositionYRel:
+                        f = posY;
+                        t = posY + animInstance.EndValue;
+                        break;
+                    case AnimationTarget.SpriteAlphaFromTo:
+                        f = animInstance.StartingValue;
+                        t = animInstance.EndValue;
+                        break;
+                    // Grows by EndValue from the current rect height: 200 with EndValue 50 goes to
+                    // 250. The callback writes sizeDelta, which equals rect size only when the
+                    // anchors coincide.
+                    case AnimationTarget.ToHeight:
+                        f = thisUIObj.GetComponent<RectTransform>().rect.height;
+                        t = thisUIObj.GetComponent<RectTransform>().rect.height + animInstance.EndValue;
+                        break;
+                    case AnimationTarget.ToWidth:
+                        f = thisUIObj.GetComponent<RectTransform>().rect.width;
+                        t = thisUIObj.GetComponent<RectTransform>().rect.width + animInstance.EndValue;
+                        break;
+                    // Both x and y get the same value, and z stays 1.
+                    case AnimationTarget.ToScale:
+                        f = animInstance.StartingValue;
+                        t = animInstance.EndValue;
+                        break;
+                    // Angles are Euler degrees about the named axis.
+                    case AnimationTarget.RotateX:
+                    case AnimationTarget.RotateY:
+                    case AnimationTarget.RotateZ:
+                        //apply start and end angles
+                        f = animInstance.StartingValue;
+                        t = animInstance.EndValue;
+                        break;
+                }
+                // Speed is the tween duration in seconds. The entry is passed as the update
+                // parameter so the callback knows which property to write, and each entry runs as
+                // its own tween on this object.
+                LeanTween.value(gameObject, updateValueOnCallback, f, t, animInstance.Speed)
+                        .setEase(animInstance.TweenType)
+                        .setDelay(animInstance.Delay)
+                        .setOnUpdateParam(animInstance)
+                        .setLoopType(lType);
+
+
+            }
+        }
+        LeanTween.resume(gameObject);
+    }
+
+
+
+    /// <summary>
+    /// Runs on every update of every tween started above. val is the interpolated value, and the
+    /// parameter is the TweenAnimInstance given to setOnUpdateParam.
+    /// </summary>
+    private void updateValueOnCallback(float val, object _tAnimInstance)
+    {
+        TweenAnimInstance _taInstance = _tAnimInstance as TweenAnimInstance;
+        switch (_taInstance.AnimationTarget)
+        {
+            case AnimationTarget.FromPositionX:
+            case AnimationTarget.PositionXTo:
+            case AnimationTarget.PositionXToAbs:
+            case AnimationTarget.ToPositionXRel:
+                // Only the animated axis is replaced, so an X tween and a Y tween can run
+                // together.
+                thisUIObj.GetComponent<RectTransform>().anchoredPosition = new Vector2(val, thisUIObj.GetComponent<RectTransform>().anchoredPosition.y);
+                break;
+            case AnimationTarget.FromPositionY:
+            case AnimationTarget.PositionYTo:
+            case AnimationTarget.PositionYToAbs:
+            case AnimationTarget.ToPositionYRel:
+                thisUIObj.GetComponent<RectTransform>().anchoredPosition = new Vector2(thisUIObj.GetComponent<RectTransform>().anchoredPosition.x, val);
+                break;
+            case AnimationTarget.SpriteAlphaFromTo:
+                color.a = val;
+                // Fade entries need a CanvasGroup on this object.
+                thisUIObj.GetComponent<CanvasGroup>().alpha = color.a;
+                break;
+            case AnimationTarget.ToHeight:
+                thisUIObj.GetComponent<RectTransform>().sizeDelta = new Vector2(thisUIObj.GetComponent<RectTransform>().sizeDelta.x,
+                        val);
+                break;
+            case AnimationTarget.ToWidth:
+                thisUIObj.GetComponent<RectTransform>().sizeDelta = new Vector2(val, thisUIObj.GetComponent<RectTransform>().sizeDelta.y);
+                break;
+            case AnimationTarget.ToScale:
+                thisUIObj.GetComponent<RectTransform>().localScale = new Vector3(val, val, 1f);
+                break;
+            case AnimationTarget.RotateX:
+                // The other two angles are read back from the current rotation on each update, so
+                // they stay as they are.
+                thisUIObj.GetComponent<RectTransform>().rotation = Quaternion.Euler(new Vector3(val,
+                                thisUIObj.GetComponent<RectTransform>().eulerAngles.y,
+                                thisUIObj.GetComponent<RectTransform>().eulerAngles.z));
+                break;
+            case AnimationTarget.RotateY:
+                thisUIObj.GetComponent<RectTransform>().rotation = Quaternion.Euler(new Vector3(thisUIObj.GetComponent<RectTransform>().eulerAngles.x,
+                                val,
+                                thisUIObj.GetComponent<RectTransform>().eulerAngles.z));
+                break;
+            case AnimationTarget.RotateZ:
+                thisUIObj.GetComponent<RectTransform>().rotation = Quaternion.Euler(new Vector3(thisUIObj.GetComponent<RectTransform>().eulerAngles.x,
+                                thisUIObj.GetComponent<RectTransform>().eulerAngles.y,
+                                val));
+                break;
+        }
+    }
+
+}
+
+/// <summary>
+/// One animation step, set in the Inspector and read-only at runtime.
+/// </summary>
+[Serializable]
+public class TweenAnimInstance
+{
+    [SerializeField]
+    float speed;
+    [SerializeField]
+    float delay;
+    [SerializeField]
+    float startingValue;
+    [SerializeField]
+    float endValue;
+    [SerializeField]
+    AnimationTarget animationTarget;
+    [SerializeField]
+    LeanTweenType tweenType;
+    /// <summary>
+    /// Seconds since startup before this entry may start.
+    /// </summary>
+    [SerializeField]
+    float waitTime;
+    public float Speed { get { return speed; } }
+    public float Delay { get { return delay; } }
+    public float StartingValue { get { return startingValue; } }
+    public float EndValue { get { return endValue; } }
+    public AnimationTarget AnimationTarget { get { return animationTarget; } }
+    public LeanTweenType TweenType { get { return tweenType; } }
+    public float WaitTime { get { return waitTime; } }
+}
