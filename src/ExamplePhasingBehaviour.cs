@@ -15,7 +15,7 @@ public class ExamplePhasingBehaviour : PhasingBaseBehaviour
    
         for (int i = 0; i < JsonArray.Count; i++)
         {
-            string Phase = (string)JsonArray[i][FindObjectOfType<PhasingManager>().CurrentPhase.ToString()];
+            string Phase = (string)JsonArray[i][Object.FindObjectOfType<PhasingManager>().CurrentPhase.ToString()];
             // Every ObjectName must be a key in goList, otherwise the dictionary lookup throws.
             GameObject go = goList[JsonArray[i]["ObjectName"].ToString()];
             
@@ -36,7 +36,7 @@ public class ExamplePhasingBehaviour : PhasingBaseBehaviour
         {
             if (objName == JsonArray[i]["ObjectName"].ToString())
             {
-                string Phase = (string)JsonArray[i][FindObjectOfType<PhasingManager>().CurrentPhase.ToString()];
+                string Phase = (string)JsonArray[i][Object.FindObjectOfType<PhasingManager>().CurrentPhase.ToString()];
                 GameObject go = goList[JsonArray[i]["ObjectName"].ToString()];
 
                 if (Phase == "Visible")

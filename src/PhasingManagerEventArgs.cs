@@ -1,3 +1,5 @@
+using UnityEngine;
+
 /// <summary>
 /// A struct, so each handler gets a copy and edits never reach the sender.
 /// </summary>
@@ -5,4 +7,5 @@ public struct PhasingManagerEventArgs {
 	public bool isSliderDragging;
 	public int lastPhase;
 	public int currentPhase;
+	public Vector3 newObjTargetPosition;
 }

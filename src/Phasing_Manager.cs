@@ -10,18 +10,6 @@ public class PhasingInformation
     public Vector3 objTargetPosition;
 }
 
-//event handler
-public delegate void PhasingManagerEventHandler(object sender, PhasingManagerEventArgs e);
-
-//event args class
-public class PhasingManagerEventArgs : EventArgs
-{
-    public bool isSliderDragging;
-    public int lastPhase;
-    public int currentPhase;
-    public Vector3 newObjTargetPosition;
-}
-
 /// <summary>
 /// Holds the current and previous phase and broadcasts each change; all phase indices run from 0 to
 /// NumberOfPhases - 1.

@@ -2,9 +2,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-//event handlers
-public delegate void PhasingSliderEventHandler(object sender);
-
 /// <summary>
 /// Relays drag and drag end to static subscribers; the handler decides what a drag means.
 /// </summary>

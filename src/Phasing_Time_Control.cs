@@ -4,19 +4,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-//event handlers
-public delegate void TimeControlEventHandler(object sender, TimeControlEventArgs e);
-
-public enum DesiredPhaseLocation { Next, Previous}
-
-//event args
-public class TimeControlEventArgs : EventArgs
-{
-    public DesiredPhaseLocation desiredPhaseLocation;
-}
-
-
-
 public class PhasingTimeControl : MonoBehaviour, IPointerClickHandler
 {
 

@@ -2,14 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.EventSystems;
 
-public delegate void TimeMagnetPointEventHandler(object sender, TimeMagnetPointEventArgs e);
-
-//event args
-public class TimeMagnetPointEventArgs : EventArgs
-{
-    public int relatedPhase;
-}
-
 /// <summary>
 /// Clicking a snap point reports the phase index given to it when it was created.
 /// </summary>

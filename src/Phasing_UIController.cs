@@ -2,21 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-
-public class Range
-{
-    public int GetMin { get; private set; }
-    public int GetMax { get; private set; }
-
-    //constructor
-    public Range(int min, int max)
-    {
-        GetMin = min;
-        GetMax = max;
-    }
-
-}
-
 public class PhasingUIController : MonoBehaviour
 {
     [SerializeField] GameObject timelineBackground;
