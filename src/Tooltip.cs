@@ -120,9 +120,9 @@ public class Tooltip : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler,
         if (LeanTween.isTweening(tooltipBackground.gameObject) || tooltip.GetComponent<CanvasGroup>().alpha > 0)
         {
             LeanTween.cancel(tooltipBackground.gameObject);
-            // The fade-out always starts from 1, so exiting partway through a fade-in makes the
-            // tooltip jump to full alpha before fading.
-            LeanTween.value(tooltipBackground.gameObject, ChangeTooltipAlphaTransparency, 1f, 0f, 0.1f);
+            // The fade-out starts from the current alpha, so exiting partway through a fade-in
+            // fades from where it stands.
+            LeanTween.value(tooltipBackground.gameObject, ChangeTooltipAlphaTransparency, tooltip.GetComponent<CanvasGroup>().alpha, 0f, 0.1f);
         }
     }
 

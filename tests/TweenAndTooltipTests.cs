@@ -73,6 +73,14 @@ public class TweenAndTooltipTests : SceneTest
     }
 
     [Fact]
+    public void TooltipFadesOutFromWhereTheFadeInStands()
+    {
+        Start();
+        Do("InfoButton OnPointerEnter", "frames 5", "InfoButton OnPointerExit", "frames 1");
+        Assert.Equal(0.4f, Alpha("TooltipBox"), 3);
+    }
+
+    [Fact]
     public void NoTooltipFadeInWhileAButtonIsHeld()
     {
         Start();
