@@ -244,8 +244,8 @@ public class Scene
 
     GameObject Ui(string name, GameObject parent)
     {
-        GameObject g = Obj(name);
-        g.AddComponent<RectTransform>().SetParent(parent.transform, false);
+        GameObject g = Obj(name, parent.transform);
+        g.AddComponent<RectTransform>();
         return g;
     }
 

@@ -66,18 +66,13 @@ public class TweenAndTooltipTests : SceneTest
         Start();
         Assert.Equal("Zone de chantier interdite au public", Get<UnityEngine.UI.Text>("TooltipText").text);
         Assert.Equal(0, Alpha("TooltipBox"));
-        Do("InfoButton OnPointerEnter", "frames 12");
-        Assert.Equal(1, Alpha("TooltipBox"));
-        Do("InfoButton OnPointerExit", "frames 6");
-        Assert.Equal(0, Alpha("TooltipBox"));
-    }
-
-    [Fact]
-    public void TooltipFadesOutFromWhereTheFadeInStands()
-    {
-        Start();
-        Do("InfoButton OnPointerEnter", "frames 5", "InfoButton OnPointerExit", "frames 1");
+        Do("InfoButton OnPointerEnter", "frames 5");
+        Assert.Equal(0.5f, Alpha("TooltipBox"), 3);
+        // Leaving part-way fades out from where the fade-in stands.
+        Do("InfoButton OnPointerExit", "frames 1");
         Assert.Equal(0.4f, Alpha("TooltipBox"), 3);
+        Do("frames 6");
+        Assert.Equal(0, Alpha("TooltipBox"));
     }
 
     [Fact]

@@ -22,7 +22,6 @@ public class LTDescr
     internal float time;
     internal float delay;
     internal float elapsed;
-    internal bool started;
     internal LeanTweenType ease = LeanTweenType.linear;
     internal LeanTweenType loopType = LeanTweenType.once;
     internal object updateParam;
@@ -121,10 +120,10 @@ public static class LeanTween
             {
                 continue;
             }
-            if (!d.started)
+            if (d.readFrom != null)
             {
-                d.started = true;
                 d.from = d.readFrom();
+                d.readFrom = null;
             }
             float ratio = d.time > 0 ? (d.elapsed - d.delay) / d.time : 1;
             if (d.loopType == LeanTweenType.pingPong)

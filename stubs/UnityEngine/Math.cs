@@ -96,11 +96,6 @@ namespace UnityEngine
             float a = angle % 360f;
             return a < 0 ? a + 360f : a;
         }
-
-        public override string ToString()
-        {
-            return euler.ToString();
-        }
     }
 
     public struct Color
@@ -128,18 +123,14 @@ namespace UnityEngine
 
     public struct Rect
     {
-        public Rect(float x, float y, float width, float height)
+        internal Rect(float width, float height)
         {
-            this.x = x;
-            this.y = y;
             this.width = width;
             this.height = height;
         }
 
-        public float x { get; set; }
-        public float y { get; set; }
-        public float width { get; set; }
-        public float height { get; set; }
+        public float width { get; private set; }
+        public float height { get; private set; }
     }
 
     public static class Mathf

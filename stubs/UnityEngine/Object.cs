@@ -104,6 +104,8 @@ namespace UnityEngine
                 if (transform != null)
                 {
                     components.Remove(transform);
+                    t.SetParent(transform.parent, false);
+                    transform.SetParent(null, false);
                 }
                 transform = t;
             }

@@ -48,7 +48,7 @@ namespace UnityEngine
             properties[property] = value;
         }
 
-        public Texture GetTexture(string property)
+        Texture GetTexture(string property)
         {
             return properties.TryGetValue(property, out object value) ? (Texture)value : null;
         }

@@ -15,7 +15,7 @@ namespace UnityEngine
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
         public Vector3 localEulerAngles { get { return eulerAngles; } set { eulerAngles = value; } }
         public Vector3 localScale { get; set; } = Vector3.one;
-        public int childCount { get { return children.Count; } }
+        internal int childCount { get { return children.Count; } }
 
         public Transform parent
         {
@@ -67,6 +67,6 @@ namespace UnityEngine
         }
 
         public Vector2 sizeDelta { get; set; }
-        public Rect rect { get { return new Rect(0, 0, sizeDelta.x, sizeDelta.y); } }
+        public Rect rect { get { return new Rect(sizeDelta.x, sizeDelta.y); } }
     }
 }
