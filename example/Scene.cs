@@ -194,7 +194,7 @@ public class Scene
         Animation(panel, "Nudge", false, Step(AnimationTarget.ToPositionXRel, 0, 30), Step(AnimationTarget.ToPositionYRel, 0, 20));
         Animation(panel, "Fade", false, Step(AnimationTarget.SpriteAlphaFromTo, 0, 1));
         Animation(panel, "Grow", false, Step(AnimationTarget.ToHeight, 0, 50), Step(AnimationTarget.ToWidth, 0, 100), Step(AnimationTarget.ToScale, 1, 1.2f));
-        Animation(panel, "Spin", false, Step(AnimationTarget.RotateX, 0, 20), Step(AnimationTarget.RotateY, 0, 45), Step(AnimationTarget.RotateZ, 0, 90));
+        Animation(panel, "Spin", false, Step(AnimationTarget.RotateX, 0, 120), Step(AnimationTarget.RotateY, 0, 45), Step(AnimationTarget.RotateZ, 0, 90));
         Animation(Ui("Banner", canvas), "Pulse", true, Step(AnimationTarget.ToScale, 1, 1.2f));
 
         // Tooltip

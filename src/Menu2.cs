@@ -138,8 +138,7 @@ public class Menu2 : MonoBehaviour
         }
     }
     /// <summary>
-    /// Same as the two toggles above combined. When turned off it hides UIServices but leaves
-    /// UITravaux as it is.
+    /// Same as the two toggles above combined: turned off, it hides both UIServices and UITravaux.
     /// </summary>
     public void openBothUI(GameObject arrow)
     {
@@ -170,6 +169,7 @@ public class Menu2 : MonoBehaviour
         {
             arrow.SetActive(false);
             UIServices.SetActive(false);
+            UITravaux.SetActive(false);
             reActivateServicesToggle();
             travaux.SetTexture("_MainTex", noHash);
             TempoTravail.SetTexture("_MainTex", noHash);

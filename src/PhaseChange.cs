@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -8,20 +9,19 @@ public class PhaseChange : MonoBehaviour
     [Header("--------------- Changement Objet Settings ---------------")]
     public Material materielTravaux;
     public Material materielOrigine;
+    Dictionary<GameObject, Material> materielsOrigine = new Dictionary<GameObject, Material>();
     public void ChangerMateriel(GameObject ObjToChange)
     {
-        // A material name equal to the object's name marks the object as currently showing its own
-        // material.
-        if (ObjToChange.gameObject.GetComponent<MeshRenderer>().material.name == ObjToChange.name)
+        // An object whose own material is kept is currently showing the works material.
+        if (materielsOrigine.Remove(ObjToChange, out materielOrigine))
         {
             ObjToChange.gameObject.GetComponent<MeshRenderer>().material = materielOrigine;
 
         }
         else
         {
-            // Keeps the current material so it can be restored later. There is only one slot,
-            // shared by every object passed in.
-            materielOrigine = ObjToChange.gameObject.GetComponent<MeshRenderer>().material;
+            // Keeps the current material so it can be restored later, one slot for each object.
+            materielsOrigine[ObjToChange] = materielOrigine = ObjToChange.gameObject.GetComponent<MeshRenderer>().material;
             ObjToChange.gameObject.GetComponent<MeshRenderer>().material = materielTravaux;
 
         }

@@ -100,7 +100,7 @@ public class PhasingUIController : MonoBehaviour
     {
 
         //calculate x position for mouse position and convert that to UI position
-        float mouseXMove = (Input.mousePosition.x / GetComponentInParent<Canvas>().scaleFactor) - Screen.width / 2;
+        float mouseXMove = (Input.mousePosition.x - Screen.width / 2) / GetComponentInParent<Canvas>().scaleFactor;
 
         //handle slider collider width
         int newWidth = (int)timelineSlider.GetComponent<RectTransform>().rect.width;
@@ -152,7 +152,7 @@ public class PhasingUIController : MonoBehaviour
                     break;
 
                 }
-            } catch (Exception)
+            } catch (IndexOutOfRangeException)
             {
                 
             }

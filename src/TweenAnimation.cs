@@ -26,6 +26,7 @@ public class TweenAnimation : MonoBehaviour
     float posX;
     float posY;
     Color color;
+    Vector3 angles;
 
     /// <summary>
     /// Start and Animate both read the anchored position, so relative moves are measured from where
@@ -38,6 +39,7 @@ public class TweenAnimation : MonoBehaviour
         //store initial values
         posX = thisUIObj.GetComponent<RectTransform>().anchoredPosition.x;
         posY = thisUIObj.GetComponent<RectTransform>().anchoredPosition.y;
+        angles = thisUIObj.GetComponent<RectTransform>().eulerAngles;
 
         // play automatically
         if (playAutomatically)
@@ -220,21 +222,18 @@ public class TweenAnimation : MonoBehaviour
                 thisUIObj.GetComponent<RectTransform>().localScale = new Vector3(val, val, 1f);
                 break;
             case AnimationTarget.RotateX:
-                // The other two angles are read back from the current rotation on each update, so
-                // they stay as they are.
-                thisUIObj.GetComponent<RectTransform>().rotation = Quaternion.Euler(new Vector3(val,
-                                thisUIObj.GetComponent<RectTransform>().eulerAngles.y,
-                                thisUIObj.GetComponent<RectTransform>().eulerAngles.z));
+                // The other two angles are the ones last written, not read back from the rotation,
+                // which past 90 degrees of x reads back as other, equivalent angles.
+                angles.x = val;
+                thisUIObj.GetComponent<RectTransform>().rotation = Quaternion.Euler(angles);
                 break;
             case AnimationTarget.RotateY:
-                thisUIObj.GetComponent<RectTransform>().rotation = Quaternion.Euler(new Vector3(thisUIObj.GetComponent<RectTransform>().eulerAngles.x,
-                                val,
-                                thisUIObj.GetComponent<RectTransform>().eulerAngles.z));
+                angles.y = val;
+                thisUIObj.GetComponent<RectTransform>().rotation = Quaternion.Euler(angles);
                 break;
             case AnimationTarget.RotateZ:
-                thisUIObj.GetComponent<RectTransform>().rotation = Quaternion.Euler(new Vector3(thisUIObj.GetComponent<RectTransform>().eulerAngles.x,
-                                thisUIObj.GetComponent<RectTransform>().eulerAngles.y,
-                                val));
+                angles.z = val;
+                thisUIObj.GetComponent<RectTransform>().rotation = Quaternion.Euler(angles);
                 break;
         }
     }

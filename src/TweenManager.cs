@@ -89,7 +89,7 @@ public class TweenManager : MonoBehaviour
             // An unknown name throws KeyNotFoundException, which is swallowed, so nothing plays.
             tweenAnimDictionary[tweenAnimationName].Animate(false);
         }
-        catch { }
+        catch (KeyNotFoundException) { }
     }
 
     /// <summary>
@@ -102,7 +102,7 @@ public class TweenManager : MonoBehaviour
         {
             tweenAnimDictionary[tweenAnimationName].Animate(true);
         }
-        catch { }
+        catch (KeyNotFoundException) { }
     }
 
     #endregion

@@ -57,7 +57,7 @@ public class CameraAndWidgetTests : SceneTest
         Get<CameraZoomOrbitPan>("Main Camera").CameraAngleX = 20;
         Do("frames 2", "PopupButton OnMouseDown");
         Assert.True(Active("Popup"));
-        Assert.Equal(new Vector3(230, 20, 180), scene.Find("PopupButton").transform.eulerAngles);
+        Assert.Equal(Quaternion.Euler(new Vector3(-130, 20, -180)).eulerAngles, scene.Find("PopupButton").transform.eulerAngles);
         Do("PopupButton OnMouseDown");
         Assert.False(Active("Popup"));
     }
@@ -99,5 +99,10 @@ public class CameraAndWidgetTests : SceneTest
         Assert.Same(Mat("Cloison"), Get<MeshRenderer>("Cloison").material);
         Do("PhaseChanger ChangerMateriel Cloison");
         Assert.Same(Mat("Beton"), Get<MeshRenderer>("Cloison").material);
+        // Two objects in turn each get their own material back.
+        Do("PhaseChanger ChangerMateriel Cloison", "PhaseChanger ChangerMateriel Dem_ARS_1", "PhaseChanger ChangerMateriel Cloison",
+            "PhaseChanger ChangerMateriel Dem_ARS_1");
+        Assert.Same(Mat("Beton"), Get<MeshRenderer>("Cloison").material);
+        Assert.Same(Mat("Dem_ARS_1"), Get<MeshRenderer>("Dem_ARS_1").material);
     }
 }

@@ -155,9 +155,8 @@ public class MenuTests : SceneTest
         Do("ServiceToggle isOn true", "Menu2 openUIServices Arrow");
         Assert.True(Active("UIServices"));
         Assert.Equal("NoHash", Mat("Travaux_Services").mainTexture.name);
-        Do("Menu2 activateServicesToggle DDT", "Menu2 openBothUI Arrow");
-        Assert.False(Active("UIServices") || Active("Dem_DDT_1") || Active("Hachure_1"));
-        Assert.True(Active("UITravaux"));
+        Do("Menu2 activateServicesToggle DDT", "BothToggle isOn true", "Menu2 openBothUI Arrow", "BothToggle isOn false", "Menu2 openBothUI Arrow");
+        Assert.False(Active("UIServices") || Active("UITravaux") || Active("Dem_DDT_1") || Active("Hachure_1"));
     }
 
     [Fact]

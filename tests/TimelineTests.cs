@@ -66,6 +66,11 @@ public class TimelineTests : SceneTest
         Assert.Equal(7, Phase);
         Do("TimelineSlider OnEndDrag", "frames 20");
         Assert.Equal(106, Position("TimelineSlider").x, 2);
+        // At canvas scale 2 the mouse stands 94.5 right of the centre in canvas units.
+        Get<Canvas>("Canvas").scaleFactor = 2;
+        Do("TimelineSlider OnDrag");
+        Assert.Equal(31.5, Position("TimelineSlider").x);
+        Assert.Equal(6, Phase);
     }
 
     [Fact]

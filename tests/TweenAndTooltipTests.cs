@@ -48,7 +48,7 @@ public class TweenAndTooltipTests : SceneTest
         Assert.Equal(1, Alpha("Panel"));
         Assert.Equal(new Vector2(500, 350), Panel.sizeDelta);
         Assert.Equal(new Vector3(1.2f, 1.2f, 1), Panel.localScale);
-        Assert.Equal(new Vector3(20, 45, 90), Panel.eulerAngles);
+        Assert.Equal(Quaternion.Euler(new Vector3(120, 45, 90)).eulerAngles, Panel.eulerAngles);
     }
 
     [Fact]

@@ -59,7 +59,8 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Holds Euler angles in degrees, applied z, then x, then y, as Unity does.</summary>
+    /// <summary>Holds Euler angles in degrees, applied z, then x, then y, as Unity does, and reads
+    /// them back as Unity does, with x within -90..90: (120, 0, 0) reads (60, 180, 180).</summary>
     public struct Quaternion
     {
         Vector3 euler;
@@ -67,7 +68,12 @@ namespace UnityEngine
         public Vector3 eulerAngles
         {
             get { return euler; }
-            set { euler = new Vector3(Normalize(value.x), Normalize(value.y), Normalize(value.z)); }
+            set
+            {
+                float x = Normalize(value.x);
+                bool over = x > 90 && x < 270;
+                euler = new Vector3(Normalize(over ? 180 - x : x), Normalize(over ? value.y + 180 : value.y), Normalize(over ? value.z + 180 : value.z));
+            }
         }
 
         public static Quaternion Euler(Vector3 angles)
