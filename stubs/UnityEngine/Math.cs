@@ -71,8 +71,11 @@ namespace UnityEngine
             set
             {
                 float x = Normalize(value.x);
-                bool over = x > 90 && x < 270;
-                euler = new Vector3(Normalize(over ? 180 - x : x), Normalize(over ? value.y + 180 : value.y), Normalize(over ? value.z + 180 : value.z));
+                if (x > 90 && x < 270)
+                {
+                    value = new Vector3(180 - x, value.y + 180, value.z + 180);
+                }
+                euler = new Vector3(Normalize(value.x), Normalize(value.y), Normalize(value.z));
             }
         }
 
