@@ -37,8 +37,6 @@ public class ExamplePhasingBehaviour : PhasingBaseBehaviour
             if (objName == JsonArray[i]["ObjectName"].ToString())
             {
                 string Phase = (string)JsonArray[i][Object.FindObjectOfType<PhasingManager>().CurrentPhase.ToString()];
-                GameObject go = goList[JsonArray[i]["ObjectName"].ToString()];
-
                 if (Phase == "Visible")
                     return true;
                 else

@@ -25,10 +25,7 @@ public class LookAtCamera : MonoBehaviour
             {
                 // Points the forward axis away from the camera, which keeps world-space text
                 // readable rather than mirrored.
-                Quaternion rotation = Quaternion.LookRotation(transform.position - Camera.main.transform.position);
-                Vector3 euler = rotation.eulerAngles;
-                rotation.eulerAngles = euler;
-                transform.rotation = rotation;
+                transform.rotation = Quaternion.LookRotation(transform.position - Camera.main.transform.position);
 
             }
 

@@ -101,11 +101,10 @@ public class PhasingManager : MonoBehaviour
     /// </summary>
     internal void ChangePhase(int selectedPhase, bool isSliderDragging)
     {
-        int tempPhase = selectedPhase;
         // The previous phase is recorded before overwriting, so listeners get both old and new
         // values in the event args.
         lastPhase = currentPhase;
-        currentPhase = tempPhase;
+        currentPhase = selectedPhase;
         
         Menutoclose.goToTargetFCN(CurrentPhase);
         Menutoclose.changeMats(CurrentPhase);

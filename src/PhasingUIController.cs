@@ -47,8 +47,7 @@ public class PhasingUIController : MonoBehaviour
             magnetPoint.GetComponent<RectTransform>().SetAsFirstSibling();
 
 
-            int magnetPointPhase = i;
-            magnetPoint.GetComponent<PhasingTimeMagnetPoint>().RelatedPhase = magnetPointPhase;
+            magnetPoint.GetComponent<PhasingTimeMagnetPoint>().RelatedPhase = i;
         }
 
         // The template is hidden only after all clones are made, so the clones start active.

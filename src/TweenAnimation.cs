@@ -25,7 +25,6 @@ public class TweenAnimation : MonoBehaviour
     GameObject thisUIObj;
     float posX;
     float posY;
-    Color color;
     Vector3 angles;
 
     /// <summary>
@@ -46,8 +45,6 @@ public class TweenAnimation : MonoBehaviour
         {
             Animate(loop);
         }
-        // Opaque white, used only as scratch for the alpha written in the fade callback.
-        color = new Color(1, 1, 1, 1);
 
         // Faded elements start hidden only when a CanvasGroup exists and the list has at least one
         // fade entry.
@@ -75,8 +72,6 @@ public class TweenAnimation : MonoBehaviour
         //store initial values
         posX = thisUIObj.GetComponent<RectTransform>().anchoredPosition.x;
         posY = thisUIObj.GetComponent<RectTransform>().anchoredPosition.y;
-
-        LeanTween.isTweening(gameObject);
 
         //apply animation changes
         LeanTweenType lType = LeanTweenType.linear;
@@ -207,9 +202,8 @@ public class TweenAnimation : MonoBehaviour
                 thisUIObj.GetComponent<RectTransform>().anchoredPosition = new Vector2(thisUIObj.GetComponent<RectTransform>().anchoredPosition.x, val);
                 break;
             case AnimationTarget.SpriteAlphaFromTo:
-                color.a = val;
                 // Fade entries need a CanvasGroup on this object.
-                thisUIObj.GetComponent<CanvasGroup>().alpha = color.a;
+                thisUIObj.GetComponent<CanvasGroup>().alpha = val;
                 break;
             case AnimationTarget.ToHeight:
                 thisUIObj.GetComponent<RectTransform>().sizeDelta = new Vector2(thisUIObj.GetComponent<RectTransform>().sizeDelta.x,
