@@ -15,11 +15,11 @@ public class ExamplePhasingBehaviour : PhasingBaseBehaviour
    
         for (int i = 0; i < JsonArray.Count; i++)
         {
-            string Phase = (string)JsonArray[i][Object.FindObjectOfType<PhasingManager>().CurrentPhase.ToString()];
+            string visibility = (string)JsonArray[i][Object.FindObjectOfType<PhasingManager>().CurrentPhase.ToString()];
             // Every ObjectName must be a key in goList, otherwise the dictionary lookup throws.
             GameObject go = goList[JsonArray[i]["ObjectName"].ToString()];
             
-            if (Phase == "Visible")
+            if (visibility == "Visible")
                 go.SetActive(true);
             else
                 go.SetActive(false);
@@ -36,8 +36,8 @@ public class ExamplePhasingBehaviour : PhasingBaseBehaviour
         {
             if (objName == JsonArray[i]["ObjectName"].ToString())
             {
-                string Phase = (string)JsonArray[i][Object.FindObjectOfType<PhasingManager>().CurrentPhase.ToString()];
-                if (Phase == "Visible")
+                string visibility = (string)JsonArray[i][Object.FindObjectOfType<PhasingManager>().CurrentPhase.ToString()];
+                if (visibility == "Visible")
                     return true;
                 else
                     return false;

@@ -21,7 +21,7 @@ public class Menu : MonoBehaviour
     /// Only the orbit angle is stored here; the target position and distance changed by
     /// goToTargetFCN are not saved, so resetCam does not undo them.
     /// </summary>
-    private Vector2 tmp;                                                    // Enregistrement de la position de la camera
+    private Vector2 savedCameraAngle;                                       // Enregistrement de la position de la camera
     /// <summary>
     /// These four flags are not read or written anywhere in this class.
     /// </summary>
@@ -35,7 +35,7 @@ public class Menu : MonoBehaviour
     {
         // The start angle is captured once, so resetCam always returns to the angle held when this
         // component started, not to any later angle.
-        tmp = Camera.CameraAngle;                                            // Enregistre la position de la camera
+        savedCameraAngle = Camera.CameraAngle;                               // Enregistre la position de la camera
     }
 
     public void changeScene(string scenename)                               // Changement de scene
@@ -113,7 +113,7 @@ public class Menu : MonoBehaviour
 
     public void resetCam()          // Réinitialisation de la position de la caméra
     {
-        Camera.CameraAngle = tmp;
+        Camera.CameraAngle = savedCameraAngle;
     }
 
     public void activateServices(string matstochange)
