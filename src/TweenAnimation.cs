@@ -85,8 +85,8 @@ public class TweenAnimation : MonoBehaviour
         {
             lType = LeanTweenType.once;
         }
-        float f = 0;
-        float t = 0;
+        float from = 0;
+        float to = 0;
         foreach (TweenAnimInstance animInstance in animationList)
         {
             // WaitTime is compared with seconds since the app started, unaffected by time scale.
@@ -98,73 +98,73 @@ public class TweenAnimation : MonoBehaviour
                     // Starts offset from the stored position and ends on it: posX 100 with
                     // StartingValue -50 slides from 50 to 100.
                     case AnimationTarget.FromPositionX:
-                        f = posX + animInstance.StartingValue;
-                        t = posX;
+                        from = posX + animInstance.StartingValue;
+                        to = posX;
                         break;
                     // EndValue is an absolute anchored x here, and StartingValue is ignored.
                     case AnimationTarget.PositionXTo:
-                        f = posX;
-                        t = animInstance.EndValue;
+                        from = posX;
+                        to = animInstance.EndValue;
                         break;
                     case AnimationTarget.PositionXToAbs:
-                        f = animInstance.StartingValue;
-                        t = animInstance.EndValue;
+                        from = animInstance.StartingValue;
+                        to = animInstance.EndValue;
                         break;
                     // Moves by EndValue from the stored position: posX 100 with EndValue 30 goes
                     // from 100 to 130.
                     case AnimationTarget.ToPositionXRel:
-                        f = posX;
-                        t = posX + animInstance.EndValue;
+                        from = posX;
+                        to = posX + animInstance.EndValue;
                         break;
                     case AnimationTarget.FromPositionY:
-                        f = posY + animInstance.StartingValue;
-                        t = posY;
+                        from = posY + animInstance.StartingValue;
+                        to = posY;
                         break;
                     case AnimationTarget.PositionYTo:
-                        f = posY;
-                        t = animInstance.EndValue;
+                        from = posY;
+                        to = animInstance.EndValue;
                         break;
                     case AnimationTarget.PositionYToAbs:
-                        f = animInstance.StartingValue;
-                        t = animInstance.EndValue;
+                        from = animInstance.StartingValue;
+                        to = animInstance.EndValue;
                         break;
                     case AnimationTarget.ToPositionYRel:
-                        f = posY;
-                        t = posY + animInstance.EndValue;
+                        from = posY;
+                        to = posY + animInstance.EndValue;
                         break;
                     case AnimationTarget.SpriteAlphaFromTo:
-                        f = animInstance.StartingValue;
-                        t = animInstance.EndValue;
+                        from = animInstance.StartingValue;
+                        to = animInstance.EndValue;
                         break;
                     // Grows by EndValue from the current rect height: 200 with EndValue 50 goes to
                     // 250. The callback writes sizeDelta, which equals rect size only when the
                     // anchors coincide.
                     case AnimationTarget.ToHeight:
-                        f = thisUIObj.GetComponent<RectTransform>().rect.height;
-                        t = thisUIObj.GetComponent<RectTransform>().rect.height + animInstance.EndValue;
+                        from = thisUIObj.GetComponent<RectTransform>().rect.height;
+                        to = thisUIObj.GetComponent<RectTransform>().rect.height + animInstance.EndValue;
                         break;
                     case AnimationTarget.ToWidth:
-                        f = thisUIObj.GetComponent<RectTransform>().rect.width;
-                        t = thisUIObj.GetComponent<RectTransform>().rect.width + animInstance.EndValue;
+                        from = thisUIObj.GetComponent<RectTransform>().rect.width;
+                        to = thisUIObj.GetComponent<RectTransform>().rect.width + animInstance.EndValue;
                         break;
                     // Both x and y get the same value, and z stays 1.
                     case AnimationTarget.ToScale:
-                        f = animInstance.StartingValue;
-                        t = animInstance.EndValue;
+                        from = animInstance.StartingValue;
+                        to = animInstance.EndValue;
                         break;
                     // Angles are Euler degrees about the named axis.
                     case AnimationTarget.RotateX:
                     case AnimationTarget.RotateY:
                     case AnimationTarget.RotateZ:
                         //apply start and end angles
-                        f = animInstance.StartingValue;
-                        t = animInstance.EndValue;
+                        from = animInstance.StartingValue;
+                        to = animInstance.EndValue;
                         break;
                 }
                 // Speed is the tween duration in seconds. The entry is passed as the update
                 // parameter so the callback knows which property to write, and each entry runs as
                 // its own tween on this object.
-                LeanTween.value(gameObject, updateValueOnCallback, f, t, animInstance.Speed)
+                LeanTween.value(gameObject, updateValueOnCallback, from, to, animInstance.Speed)
                         .setEase(animInstance.TweenType)
                         .setDelay(animInstance.Delay)
                         .setOnUpdateParam(animInstance)
@@ -182,10 +182,10 @@ public class TweenAnimation : MonoBehaviour
     /// Runs on every update of every tween started above. val is the interpolated value, and the
     /// parameter is the TweenAnimInstance given to setOnUpdateParam.
     /// </summary>
-    private void updateValueOnCallback(float val, object _tAnimInstance)
+    private void updateValueOnCallback(float val, object updateParam)
     {
-        TweenAnimInstance _taInstance = _tAnimInstance as TweenAnimInstance;
-        switch (_taInstance.AnimationTarget)
+        TweenAnimInstance animInstance = updateParam as TweenAnimInstance;
+        switch (animInstance.AnimationTarget)
         {
             case AnimationTarget.FromPositionX:
             case AnimationTarget.PositionXTo:

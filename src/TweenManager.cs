@@ -15,7 +15,7 @@ public class TweenManager : MonoBehaviour
 
     public static TweenManager instance = null;
 
-    TweenAnimation[] goArray;
+    TweenAnimation[] tweenAnimations;
 
     #region UNITY
     void Awake()
@@ -44,31 +44,31 @@ public class TweenManager : MonoBehaviour
         //get fresh dictionary
         tweenAnimDictionary.Clear();
         // get all TweenAnimations in the scene
-        goArray = FindObjectsOfType<TweenAnimation>();
+        tweenAnimations = FindObjectsOfType<TweenAnimation>();
         // add each animation list of each TweenAnimation game object to the animation dictionary
 
-        List<TweenAnimation> animListList = new List<TweenAnimation>();
+        List<TweenAnimation> allAnimations = new List<TweenAnimation>();
         // An object with several TweenAnimation components is visited once per component, so its
         // components are collected more than once. The Add below drops repeats.
-        foreach (TweenAnimation animList in goArray)
+        foreach (TweenAnimation tweenAnimation in tweenAnimations)
         {
-            List<TweenAnimation> list = animList.gameObject.GetComponents<TweenAnimation>().ToList();
-            if (list.Count > 0 && list != null)
-                animListList.AddRange(list);
+            List<TweenAnimation> objectAnimations = tweenAnimation.gameObject.GetComponents<TweenAnimation>().ToList();
+            if (objectAnimations.Count > 0 && objectAnimations != null)
+                allAnimations.AddRange(objectAnimations);
         }
 
-        if (animListList.Count > 0)
+        if (allAnimations.Count > 0)
             //add list to dictionary 
-            foreach (TweenAnimation list in animListList)
+            foreach (TweenAnimation tweenAnimation in allAnimations)
             {
                 // Components with an empty name are never reachable by name.
-                if (list.Name != null && list.Name.Length > 0)
+                if (tweenAnimation.Name != null && tweenAnimation.Name.Length > 0)
                 {
                     try
                     {
                         // A duplicate key throws and is ignored, so the first entry registered
                         // wins.
-                        tweenAnimDictionary.Add(list.gameObject.name + "::" + list.Name, list);
+                        tweenAnimDictionary.Add(tweenAnimation.gameObject.name + "::" + tweenAnimation.Name, tweenAnimation);
                     }
                     catch { }
 
