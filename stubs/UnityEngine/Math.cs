@@ -68,7 +68,7 @@ namespace UnityEngine
         public Vector3 eulerAngles
         {
             get { return euler; }
-            set
+            private set
             {
                 float x = Normalize(value.x);
                 if (x > 90 && x < 270)
